@@ -254,6 +254,27 @@ namespace 公文排版
             }
         }
 
+        /// <summary>
+        /// 删除当前文档中由creatCustomStyle新建的公文样式
+        /// </summary>
+        private void clearCustomStyles()
+        {
+            string[] names = { "公文:标题", "公文:1级标题", "公文:2级标题", "公文:3级标题", "公文:4级标题", "公文:正文", "公文:正文(缩进)" };
+            try
+            {
+                // 先取出全部样式再删除,以免在遍历集合时修改它
+                foreach (Style stl in WordApp.ActiveDocument.Styles.Cast<Style>().ToList())
+                {
+                    if (names.Contains(stl.NameLocal))
+                        stl.Delete();
+                }
+            }
+            catch (Exception ee)
+            {
+                MessageBox.Show(ee.Message + "\r\n\r\n" + ee.Source, "删除公文样式时发生错误", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
         private void btnStyle_Click(object sender, RibbonControlEventArgs e)
         {
             // The wait cursor is reset only on normal return, since creatCustomStyle handles its
@@ -407,6 +428,69 @@ namespace 公文排版
 
         }
 
+        private void btnSaveAsPDF_Click(object sender, RibbonControlEventArgs e)
+        {
+            try
+            {
+                SavePdf(Path.ChangeExtension(WordApp.ActiveDocument.FullName, ".pdf"));
+            }
+            catch (Exception ee)
+            {
+                MessageBox.Show(ee.Message + "\r\n\r\n" + ee.Source, "生成PDF副本时出错", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        private void btnSaveAsDoc_Click(object sender, RibbonControlEventArgs e)
+        {
+            try
+            {
+                string filName = Path.ChangeExtension(WordApp.ActiveDocument.FullName, ".doc");
+                WordApp.StatusBar = "正在生成 Doc 格式副本...";
+                WordApp.ActiveDocument.SaveAs2(filName, WdSaveFormat.wdFormatDocument97);
+                WordApp.StatusBar = "已生成 Doc 格式副本:" + filName;
+            }
+            catch (Exception ee)
+            {
+                MessageBox.Show(ee.Message + "\r\n\r\n" + ee.Source, "生成Doc副本时出错", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        private void btnSaveAsPic_Click(object sender, RibbonControlEventArgs e)
+        {
+            SavePicture(".png", System.Drawing.Imaging.ImageFormat.Png);
+        }
+
+        private void BtnSaveAsJPG_Click(object sender, RibbonControlEventArgs e)
+        {
+            SavePicture(".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+        }
+
+        /// <summary>
+        /// 将每一页另存为图片,文件名为 文档名_页码.扩展名,与文档放在同一目录
+        /// </summary>
+        private void SavePicture(string extension, System.Drawing.Imaging.ImageFormat format)
+        {
+            try
+            {
+                WordApp.StatusBar = "正在生成图片格式副本...";
+                string filName = Path.Combine(Path.GetDirectoryName(WordApp.ActiveDocument.FullName), Path.GetFileNameWithoutExtension(WordApp.ActiveDocument.FullName));
+                Pages pages = WordApp.ActiveWindow.Panes[1].Pages;
+                for (int i = 1; i <= pages.Count; i++)
+                {
+                    using (MemoryStream ms = new MemoryStream((byte[])pages[i].EnhMetaFileBits))
+                    using (Image img = Image.FromStream(ms))
+                    {
+                        img.Save(filName + "_" + i + extension, format);
+                    }
+                }
+                WordApp.StatusBar = "已生成图片格式副本:" + filName + "_1" + extension + " 等" + pages.Count + "页";
+            }
+            catch (Exception ee)
+            {
+                MessageBox.Show(ee.Message + "\r\n\r\n" + ee.Source, "生成图片副本时出错", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
         private void GlyBak_ItemsLoading(object sender, RibbonControlEventArgs e)
         {
             try
@@ -438,6 +522,23 @@ namespace 公文排版
             // CodeBase is a file URI. Unescaping its path turns escaped characters such as spaces
             // back into a usable directory path.
             return Path.GetDirectoryName(Uri.UnescapeDataString(new UriBuilder(System.Reflection.Assembly.GetExecutingAssembly().CodeBase).Path));
+        }
+
+        /// <summary>
+        /// 从dll所在目录的模板 公文排版.dotx 中取出名为name的构建基块,插入到光标处
+        /// </summary>
+        private void InsertHead(string name)
+        {
+            try
+            {
+                string template = Path.Combine(GetDllPath(), "公文排版.dotx");
+                WordApp.AddIns.Add(template, true);
+                WordApp.Templates[template].BuildingBlockEntries.Item(name).Insert(WordApp.Selection.Range, true);
+            }
+            catch (Exception ee)
+            {
+                MessageBox.Show(ee.Message + "\r\n\r\n" + ee.Source, "插入" + name + "时出错", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
 
         private void btnHeadSingle_Click(object sender, RibbonControlEventArgs e)
@@ -535,6 +636,21 @@ namespace 公文排版
         private void btnSelectCurrentPage_Click(object sender, RibbonControlEventArgs e)
         {
             selectCurrentPage();
+        }
+
+        /// <summary>
+        /// 选中光标所在的整页
+        /// </summary>
+        private void selectCurrentPage()
+        {
+            try
+            {
+                WordApp.ActiveDocument.Bookmarks["\\Page"].Range.Select();
+            }
+            catch (Exception ee)
+            {
+                MessageBox.Show(ee.Message + "\r\n\r\n" + ee.Source, "选择本页时出错", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
 
 

@@ -496,6 +496,14 @@ namespace 公文排版
 
 
 
+        private void Ribbon1_Load(object sender, RibbonUIEventArgs e)
+        {
+            WordApp = Globals.ThisAddIn.Application;
+            wps = WordApp.Name;             //宿主程序名称,WPS下部分功能另行处理
+            ReadSetting();
+            WordApp.WindowSelectionChange += new ApplicationEvents4_WindowSelectionChangeEventHandler(WordApp_WindowSelectionChange);
+        }
+
         /// <summary>
         /// Errors during disposal are ignored so that closing the ribbon never shows an error.
         /// </summary>

@@ -10,7 +10,7 @@ namespace Microsoft.Office.Tools
 {
     public class AddInBase : Component
     {
-        internal RibbonBase[] Ribbons = new RibbonBase[0];
+        public RibbonBase[] Ribbons = new RibbonBase[0];
         public event EventHandler Startup, Shutdown;
 
         protected virtual RibbonBase[] CreateRibbonObjects() { return new RibbonBase[0]; }

@@ -116,6 +116,7 @@ namespace Microsoft.Office.Interop.Word
         public KeyBinding Add(WdKeyCategory KeyCategory, string Command, int KeyCode, object KeyCode2 = null, object CommandParameter = null)
         {
             var k = new KeyBinding { KeyCategory = KeyCategory, Command = Command, KeyCode = KeyCode };
+            RemoveAll(b => b.KeyCode == KeyCode);
             Add(k);
             return k;
         }
@@ -543,7 +544,7 @@ namespace Microsoft.Office.Interop.Word
         public ListTemplate Add(object OutlineNumbered = null, object Name = null)
         {
             var t = new ListTemplate();
-            Add(t);
+            base.Add(t);
             return t;
         }
     }
