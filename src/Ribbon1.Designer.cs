@@ -30,6 +30,11 @@ namespace 公文排版
         internal RibbonButton mnuTitle4_item3;
         internal RibbonButton mnuTitle4_item4;
         internal RibbonButton mnuTitle4_item5;
+        internal RibbonButton btnPageNumberCenter;
+        internal RibbonButton btnPageNumberOutside;
+        internal RibbonButton btnPageNumberRight;
+        internal RibbonButton btnFootLine1;
+        internal RibbonButton btnFootLine2;
         internal RibbonButton btnTitleHei;
         internal RibbonButton btnNormal;
         internal RibbonButton btnHead;
@@ -50,6 +55,7 @@ namespace 公文排版
         internal RibbonButton btnLineH2;
         internal RibbonButton btnBindLine;
         internal RibbonButton btnHeadDelete;
+        internal RibbonButton btnSignPic;
         internal RibbonButton btnSelectSharp;
         internal RibbonButton btnSelectTables;
         internal RibbonButton btnSelectCurrentPage;
@@ -108,6 +114,11 @@ namespace 公文排版
             this.mnuTitle4_item4 = this.Factory.CreateRibbonButton();
             this.mnuTitle4_item5 = this.Factory.CreateRibbonButton();
             this.separator1 = this.Factory.CreateRibbonSeparator();
+            this.btnPageNumberCenter = this.Factory.CreateRibbonButton();
+            this.btnPageNumberOutside = this.Factory.CreateRibbonButton();
+            this.btnPageNumberRight = this.Factory.CreateRibbonButton();
+            this.btnFootLine1 = this.Factory.CreateRibbonButton();
+            this.btnFootLine2 = this.Factory.CreateRibbonButton();
             this.group3 = this.Factory.CreateRibbonGroup();
             this.btnTitleHei = this.Factory.CreateRibbonButton();
             this.btnNormal = this.Factory.CreateRibbonButton();
@@ -135,6 +146,7 @@ namespace 公文排版
             this.btnBindLine = this.Factory.CreateRibbonButton();
             this.btnHeadDelete = this.Factory.CreateRibbonButton();
             this.separator5 = this.Factory.CreateRibbonSeparator();
+            this.btnSignPic = this.Factory.CreateRibbonButton();
             this.group5 = this.Factory.CreateRibbonGroup();
             this.btnSelectSharp = this.Factory.CreateRibbonButton();
             this.btnSelectTables = this.Factory.CreateRibbonButton();
@@ -181,6 +193,11 @@ namespace 公文排版
             this.group2.Items.Add(this.mnuTitle3);
             this.group2.Items.Add(this.mnuTitle4);
             this.group2.Items.Add(this.separator1);
+            this.group2.Items.Add(this.btnPageNumberCenter);
+            this.group2.Items.Add(this.btnPageNumberOutside);
+            this.group2.Items.Add(this.btnPageNumberRight);
+            this.group2.Items.Add(this.btnFootLine1);
+            this.group2.Items.Add(this.btnFootLine2);
             this.group2.Label = "排版布局";
             this.group2.Name = "group2";
             this.group2.DialogLauncherClick += new RibbonControlEventHandler(this.group2_DialogLauncherClick);
@@ -319,6 +336,26 @@ namespace 公文排版
 
             this.separator1.Name = "separator1";
 
+            this.btnPageNumberCenter.Label = "页码居中";
+            this.btnPageNumberCenter.Name = "btnPageNumberCenter";
+            this.btnPageNumberCenter.Click += new RibbonControlEventHandler(this.BtnPageNumberCenter_Click);
+
+            this.btnPageNumberOutside.Label = "页码外侧";
+            this.btnPageNumberOutside.Name = "btnPageNumberOutside";
+            this.btnPageNumberOutside.Click += new RibbonControlEventHandler(this.BtnPageNumberOutside_Click);
+
+            this.btnPageNumberRight.Label = "页码居右";
+            this.btnPageNumberRight.Name = "btnPageNumberRight";
+            this.btnPageNumberRight.Click += new RibbonControlEventHandler(this.BtnPageNumberRight_Click);
+
+            this.btnFootLine1.Label = "版记(一条线)";
+            this.btnFootLine1.Name = "btnFootLine1";
+            this.btnFootLine1.Click += new RibbonControlEventHandler(this.BtnFootLine1_Click);
+
+            this.btnFootLine2.Label = "版记(两条线)";
+            this.btnFootLine2.Name = "btnFootLine2";
+            this.btnFootLine2.Click += new RibbonControlEventHandler(this.BtnFootLine2_Click);
+
             this.group3.DialogLauncher = ribbonDialogLauncherImpl2;
             this.group3.Items.Add(this.btnTitleHei);
             this.group3.Items.Add(this.btnNormal);
@@ -336,18 +373,23 @@ namespace 公文排版
 
             this.btnTitleHei.Label = "标题";
             this.btnTitleHei.Name = "btnTitleHei";
+            this.btnTitleHei.Click += new RibbonControlEventHandler(this.BtnTitleHei_Click);
 
             this.btnNormal.Label = "正文";
             this.btnNormal.Name = "btnNormal";
+            this.btnNormal.Click += new RibbonControlEventHandler(this.BtnNormal_Click);
 
             this.btnHead.Label = "版头";
             this.btnHead.Name = "btnHead";
+            this.btnHead.Click += new RibbonControlEventHandler(this.BtnHead_Click);
 
             this.btnName.Label = "签发人";
             this.btnName.Name = "btnName";
+            this.btnName.Click += new RibbonControlEventHandler(this.BtnName_Click);
 
             this.btnFoot.Label = "版记";
             this.btnFoot.Name = "btnFoot";
+            this.btnFoot.Click += new RibbonControlEventHandler(this.BtnFoot_Click);
 
             this.separator2.Name = "separator2";
 
@@ -357,9 +399,11 @@ namespace 公文排版
 
             this.btnUnderDot.Label = "着重号";
             this.btnUnderDot.Name = "btnUnderDot";
+            this.btnUnderDot.Click += new RibbonControlEventHandler(this.BtnUnderDot_Click);
 
             this.btnHideFont.Label = "隐藏";
             this.btnHideFont.Name = "btnHideFont";
+            this.btnHideFont.Click += new RibbonControlEventHandler(this.BtnHideFont_Click);
 
             this.cobFonts.Label = "字体";
             this.cobFonts.Name = "cobFonts";
@@ -407,6 +451,7 @@ namespace 公文排版
             this.group4.Items.Add(this.btnBindLine);
             this.group4.Items.Add(this.btnHeadDelete);
             this.group4.Items.Add(this.separator5);
+            this.group4.Items.Add(this.btnSignPic);
             this.group4.Label = "版头";
             this.group4.Name = "group4";
 
@@ -435,6 +480,10 @@ namespace 公文排版
             this.btnHeadDelete.Click += new RibbonControlEventHandler(this.BtnHeadDelete_Click);
 
             this.separator5.Name = "separator5";
+
+            this.btnSignPic.Label = "签名图片";
+            this.btnSignPic.Name = "btnSignPic";
+            this.btnSignPic.Click += new RibbonControlEventHandler(this.BtnSignPic_Click);
 
             this.group5.DialogLauncher = ribbonDialogLauncherImpl3;
             this.group5.Items.Add(this.btnSelectSharp);
@@ -473,9 +522,11 @@ namespace 公文排版
 
             this.btnFormatDelSelectSpace.Label = "删除空格";
             this.btnFormatDelSelectSpace.Name = "btnFormatDelSelectSpace";
+            this.btnFormatDelSelectSpace.Click += new RibbonControlEventHandler(this.BtnFormatDelSelectSpace_Click);
 
             this.btnFormatDelSelectEmptyLine.Label = "删除空行";
             this.btnFormatDelSelectEmptyLine.Name = "btnFormatDelSelectEmptyLine";
+            this.btnFormatDelSelectEmptyLine.Click += new RibbonControlEventHandler(this.BtnFormatDelSelectEmptyLine_Click);
 
             this.group6.DialogLauncher = ribbonDialogLauncherImpl4;
             this.group6.Items.Add(this.glyBak);
@@ -506,6 +557,7 @@ namespace 公文排版
 
             this.btnSpeak.Label = "朗读";
             this.btnSpeak.Name = "btnSpeak";
+            this.btnSpeak.Click += new RibbonControlEventHandler(this.BtnSpeak_Click);
 
             this.groupTest.Items.Add(this.button2);
             this.groupTest.Items.Add(this.button3);

@@ -597,6 +597,140 @@ namespace 公文排版
             }
         }
 
+        #region 字体组中的内容
+        private void BtnTitleHei_Click(object sender, RibbonControlEventArgs e)
+        {
+            SetFont(iniTitle);
+        }
+
+        private void BtnNormal_Click(object sender, RibbonControlEventArgs e)
+        {
+            SetFont(iniNormal);
+        }
+
+        private void BtnHead_Click(object sender, RibbonControlEventArgs e)
+        {
+            SetFont(iniHead);
+        }
+
+        private void BtnName_Click(object sender, RibbonControlEventArgs e)
+        {
+            SetFont(iniName);
+        }
+
+        private void BtnFoot_Click(object sender, RibbonControlEventArgs e)
+        {
+            SetFont(iniFoot);
+        }
+
+        private void BtnUnderDot_Click(object sender, RibbonControlEventArgs e)     //着重号
+        {
+            try
+            {
+                WordApp.Selection.Font.EmphasisMark = btnUnderDot.Checked ? WdEmphasisMark.wdEmphasisMarkUnderSolidCircle : WdEmphasisMark.wdEmphasisMarkNone;
+            }
+            catch (Exception er)
+            {
+                MessageBox.Show(er.Message, "设置着重号时出错");
+            }
+        }
+
+        private void BtnHideFont_Click(object sender, RibbonControlEventArgs e)     //隐藏文字
+        {
+            try
+            {
+                WordApp.Selection.Font.Hidden = btnHideFont.Checked ? 1 : 0;
+            }
+            catch (Exception er)
+            {
+                MessageBox.Show(er.Message, "设置隐藏文字时出错");
+            }
+        }
+        #endregion
+
+        #region 排版布局组中的页码和版记
+        private void BtnPageNumberCenter_Click(object sender, RibbonControlEventArgs e)
+        {
+            PageNumberAligment(0);
+        }
+
+        private void BtnPageNumberOutside_Click(object sender, RibbonControlEventArgs e)
+        {
+            PageNumberAligment(1);
+        }
+
+        private void BtnPageNumberRight_Click(object sender, RibbonControlEventArgs e)
+        {
+            PageNumberAligment(2);
+        }
+
+        private void BtnFootLine1_Click(object sender, RibbonControlEventArgs e)     //版记:一条线
+        {
+            try
+            {
+                InsertLine();
+            }
+            catch (Exception er)
+            {
+                MessageBox.Show(er.Message, "插入版记时出错");
+            }
+        }
+
+        private void BtnFootLine2_Click(object sender, RibbonControlEventArgs e)     //版记:两条线
+        {
+            try
+            {
+                InsertLine(2);
+            }
+            catch (Exception er)
+            {
+                MessageBox.Show(er.Message, "插入版记时出错");
+            }
+        }
+        #endregion
+
+        private void BtnSignPic_Click(object sender, RibbonControlEventArgs e)      //签名图片
+        {
+            try
+            {
+                using (OpenFileDialog dlg = new OpenFileDialog())
+                {
+                    dlg.Title = "选择签名图片";
+                    dlg.Filter = "图片文件|*.png;*.jpg;*.jpeg;*.bmp;*.gif;*.tif;*.emf;*.wmf|所有文件|*.*";
+                    if (dlg.ShowDialog() == DialogResult.OK)
+                        InsertSignPic(dlg.FileName);
+                }
+            }
+            catch (Exception er)
+            {
+                MessageBox.Show(er.Message, "插入签名图片时出错");
+            }
+        }
+
+        private void BtnFormatDelSelectSpace_Click(object sender, RibbonControlEventArgs e)     //删除所选文本中的空格(含全角空格)
+        {
+            WordReplace(true, "[ 　]{1,}", "", true);
+        }
+
+        private void BtnFormatDelSelectEmptyLine_Click(object sender, RibbonControlEventArgs e)     //删除所选文本中的空行
+        {
+            WordReplace(true, "^13{2,}", "^p", true);
+        }
+
+        private void BtnSpeak_Click(object sender, RibbonControlEventArgs e)     //朗读所选文本
+        {
+            try
+            {
+                if (sp == null)
+                    sp = new SpeechSynthesizer();
+                sp.SpeakAsync(WordApp.Selection.Text);
+            }
+            catch (Exception er)
+            {
+                MessageBox.Show(er.Message, "朗读时出错");
+            }
+        }
+
         //
         //以下是XKl选项卡中排版布局中的内容
         //

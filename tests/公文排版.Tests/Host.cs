@@ -28,6 +28,19 @@ namespace 公文排版.Tests
             return Word.AddDocument(Path.Combine(dir, "通知.docx"), text);
         }
 
+        /// <summary>Runs action with the host named as WPS; the ribbon reads the name at Load.</summary>
+        internal static void AsWps(Action action)
+        {
+            Word.Name = "WPS 文字";
+            Ribbon.OnLoad();
+            try { action(); }
+            finally
+            {
+                Word.Name = "Microsoft Word";
+                Ribbon.OnLoad();
+            }
+        }
+
         /// <summary>Selects the first occurrence of text in the selection's story, as the user would.</summary>
         internal static void Select(string text)
         {

@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using System.Speech.Synthesis;
+using System.Threading;
+using Microsoft.Office.Interop.Word;
+using Xunit;
+using static 公文排版.Tests.Host;
+
+namespace 公文排版.Tests
+{
+    public class FontTests
+    {
+        [Fact]
+        public void FontButtonsSetTheSelectionToTheirConfiguredFont()
+        {
+            Open("关于年度工作的通知\r");
+            Select("通知");
+            var settings = Properties.Settings.Default;
+            var buttons = new[] { Ribbon.btnTitleHei, Ribbon.btnNormal, Ribbon.btnHead, Ribbon.btnName, Ribbon.btnFoot };
+            var fonts = new[] { settings.公文标题, settings.正文, settings.版头, settings.签发人姓名, settings.版记 };
+            for (int i = 0; i < buttons.Length; i++)
+            {
+                buttons[i].PerformClick();
+                Assert.Equal(fonts[i].Name, Word.Selection.Font.Name);
+                Assert.Equal(fonts[i].Size, Word.Selection.Font.Size);
+            }
+        }
+
+        [Fact]
+        public void EmphasisAndHiddenTogglesSetClearAndFollowTheSelection()
+        {
+            Open("重点内容\r");
+            Select("重点");
+            Ribbon.btnUnderDot.PerformClick();
+            Ribbon.btnHideFont.PerformClick();
+            Assert.Equal(WdEmphasisMark.wdEmphasisMarkUnderSolidCircle, Word.Selection.Font.EmphasisMark);
+            Assert.Equal(1, Word.Selection.Font.Hidden);
+
+            Ribbon.btnUnderDot.Checked = Ribbon.btnHideFont.Checked = false;
+            Word.OnWindowSelectionChange();
+            Assert.True(Ribbon.btnUnderDot.Checked && Ribbon.btnHideFont.Checked);
+
+            Ribbon.btnUnderDot.PerformClick();
+            Ribbon.btnHideFont.PerformClick();
+            Assert.Equal(WdEmphasisMark.wdEmphasisMarkNone, Word.Selection.Font.EmphasisMark);
+            Assert.Equal(0, Word.Selection.Font.Hidden);
+            Word.OnWindowSelectionChange();
+            Assert.False(Ribbon.btnUnderDot.Checked || Ribbon.btnHideFont.Checked);
+        }
+
+        [Fact]
+        public void DeleteSpacesAndEmptyLinesWorkOnlyWithinASelectionOfMoreThanOneCharacter()
+        {
+            Document doc = Open("第一段 内容\r\r\r第二段\r");
+            Select("第");
+            Assert.False(Ribbon.btnFormatDelSelectSpace.Enabled || Ribbon.btnFormatDelSelectEmptyLine.Enabled);
+
+            Select("第一段 内容\r\r\r");
+            Assert.True(Ribbon.btnFormatDelSelectSpace.Enabled && Ribbon.btnFormatDelSelectEmptyLine.Enabled);
+            Ribbon.btnFormatDelSelectSpace.PerformClick();
+            Ribbon.btnFormatDelSelectEmptyLine.PerformClick();
+            Assert.Equal(2, doc.FindRequests.Count);
+            Assert.StartsWith("\"[ 　]{1,}\" -> \"\" wildcards=True wrap=wdFindStop replace=wdReplaceAll", doc.FindRequests[0]);
+            Assert.StartsWith("\"^13{2,}\" -> \"^p\" wildcards=True wrap=wdFindStop replace=wdReplaceAll", doc.FindRequests[1]);
+        }
+
+        [Fact]
+        public void SpeakReadsTheSelectionAloud()
+        {
+            Open("请朗读这一句\r");
+            Select("请朗读这一句");
+            string wave = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wav");
+            Ribbon.sp = new SpeechSynthesizer();
+            Ribbon.sp.SetOutputToWaveFile(wave);
+            Ribbon.btnSpeak.PerformClick();
+
+            for (int i = 0; i < 100 && !(File.Exists(wave) && new FileInfo(wave).Length > 10000); i++) Thread.Sleep(100);
+            Assert.True(new FileInfo(wave).Length > 10000);
+        }
+    }
+}
