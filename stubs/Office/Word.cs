@@ -587,7 +587,7 @@ namespace Microsoft.Office.Interop.Word
         public void ConvertNumbersToText(object NumberType = null)
         {
             Document doc = Range.Document;
-            foreach (ListFormat list in doc.Lists.Where(l => l.Range.Story == Range.Story && l.Range.Start <= Range.End && l.Range.End >= Range.Start).ToList())
+            foreach (ListFormat list in doc.Lists.Where(l => l.Range.Story == Range.Story && l.Range.Start <= Range.End && l.Range.End >= Range.Start).OrderByDescending(l => l.Range.Start).ToList())
             {
                 string text = Range.Story.Text;
                 var starts = new List<int> { list.Range.Start == 0 ? 0 : text.LastIndexOf('\r', list.Range.Start - 1) + 1 };
