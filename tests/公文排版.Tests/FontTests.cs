@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Speech.Synthesis;
 using System.Threading;
 using Microsoft.Office.Interop.Word;
@@ -24,6 +25,20 @@ namespace 公文排版.Tests
                 Assert.Equal(fonts[i].Name, Word.Selection.Font.Name);
                 Assert.Equal(fonts[i].Size, Word.Selection.Font.Size);
             }
+        }
+
+        [Fact]
+        public void FontSwitchButtonsReplaceTheEastAsianFontThroughTheDocument()
+        {
+            Document doc = Open("正文\r");
+            foreach (var button in new[] { Ribbon.btnFontFSgb2312, Ribbon.btnFontKTgb2312, Ribbon.btnFontFS, Ribbon.btnFontKT, Ribbon.btnFontBS2HT, Ribbon.btnFontHT2BS })
+                button.PerformClick();
+
+            Assert.Equal(new[] { "仿宋_GB2312 -> /仿宋", "楷体_GB2312 -> /楷体", "仿宋 -> /仿宋_GB2312", "楷体 -> /楷体_GB2312",
+                "方正小标宋_GBK -> /黑体", "方正小标宋简体 -> /黑体", "黑体 -> /方正小标宋_GBK" },
+                doc.FindRequests.Select(r => r.Substring(r.IndexOf("font=/", StringComparison.Ordinal) + 6)));
+            Assert.All(doc.FindRequests, r => Assert.StartsWith("\"\" -> \"\" wildcards=False wrap=wdFindContinue replace=wdReplaceAll format=True", r));
+            Assert.Equal("字体黑体已替换为方正小标宋_GBK.", Word.StatusBar);
         }
 
         [Fact]

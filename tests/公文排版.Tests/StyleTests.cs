@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Microsoft.Office.Interop.Word;
 using Xunit;
@@ -74,6 +75,50 @@ namespace 公文排版.Tests
             Assert.Equal(Settings.正文.Name, Get(doc, "公文:正文").Font.NameFarEast);
             Assert.Equal(16, Get(doc, "公文:1级标题").Font.Size);
             Assert.Equal(0, Word.Selection.Font.Bold);
+        }
+
+        [Fact]
+        public void HeadingMenusNumberTheSelectionFromTheItemsTagAndNeverBelowOne()
+        {
+            Document doc = Open("总体要求\r");
+            Select("总体要求");
+            var items = new[] { Ribbon.mnuTitle1_item3, Ribbon.mnuTitle2_item2, Ribbon.mnuTitle3_item5, Ribbon.mnuTitle4_item1 };
+            var formats = new[] { "%1、", "（%1）", "%1．", "（%1）" };
+            for (int i = 0; i < 4; i++)
+            {
+                items[i].PerformClick();
+                ListLevel level = doc.Lists[i].ListTemplate.ListLevels[1];
+                Assert.Equal(formats[i], level.NumberFormat);
+                Assert.Equal(Convert.ToInt32(items[i].Tag), level.StartAt);
+                Assert.Equal((WdOutlineLevel)(i + 1), Word.Selection.ParagraphFormat.OutlineLevel);
+            }
+            Assert.Equal(WdListNumberStyle.wdListNumberStyleSimpChinNum3, doc.Lists[0].ListTemplate.ListLevels[1].NumberStyle);
+            Assert.Equal(1, Word.Selection.Font.Bold);
+            Assert.Equal("所选文字设为四级标题", Word.UndoRecord.Records[Word.UndoRecord.Records.Count - 1]);
+
+            Ribbon.mnuTitle1_item1.Tag = "-2";
+            Ribbon.mnuTitle1_item1.PerformClick();
+            Ribbon.mnuTitle1_item1.Tag = "1";
+            Assert.Equal(1, doc.Lists[4].ListTemplate.ListLevels[1].StartAt);
+        }
+
+        [Fact]
+        public void ConfiguredSizesRoundToWholePointsButKeepTenAndAHalf()
+        {
+            try
+            {
+                foreach (var size in new[] { Tuple.Create(10.5f, " 10.5pt"), Tuple.Create(12.5f, " 12pt") })
+                {
+                    Settings.版头 = new System.Drawing.Font(Settings.版头.Name, size.Item1);
+                    Ribbon.OnLoad();
+                    Assert.EndsWith(size.Item2, Ribbon.btnHead.ScreenTip);
+                }
+            }
+            finally
+            {
+                Settings.Reload();
+                Ribbon.OnLoad();
+            }
         }
     }
 }
