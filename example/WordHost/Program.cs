@@ -35,8 +35,9 @@ namespace WordHost
                                 c is RibbonToggleButton ? (((RibbonToggleButton)c).Checked ? " checked" : " unchecked") : "");
                         break;
                     case "select":
-                        int at = word.Selection.Story.Text.IndexOf(arg, StringComparison.Ordinal);
+                        int at = doc.Main.Text.IndexOf(arg, StringComparison.Ordinal);
                         if (at < 0) { Console.WriteLine("not found: " + arg); break; }
+                        word.Selection.Story = doc.Main;
                         word.Selection.SetRange(at, at + arg.Length);
                         word.OnWindowSelectionChange();
                         break;

@@ -102,7 +102,6 @@ namespace Microsoft.Office.Interop.Word
 
     public class KeyBinding
     {
-        public WdKeyCategory KeyCategory;
         public string Command;
         public int KeyCode;
         public string KeyString
@@ -115,7 +114,7 @@ namespace Microsoft.Office.Interop.Word
     {
         public KeyBinding Add(WdKeyCategory KeyCategory, string Command, int KeyCode, object KeyCode2 = null, object CommandParameter = null)
         {
-            var k = new KeyBinding { KeyCategory = KeyCategory, Command = Command, KeyCode = KeyCode };
+            var k = new KeyBinding { Command = Command, KeyCode = KeyCode };
             RemoveAll(b => b.KeyCode == KeyCode);
             Add(k);
             return k;
@@ -160,14 +159,14 @@ namespace Microsoft.Office.Interop.Word
                 XElement part = XDocument.Load(s).Descendants(w + "docPart")
                     .FirstOrDefault(p => (string)p.Element(w + "docPartPr").Element(w + "name").Attribute(w + "val") == (string)Index);
                 if (part == null) throw new ArgumentException("The requested member of the collection does not exist.");
-                return new BuildingBlock { Name = (string)Index, Value = string.Concat(part.Descendants(w + "p").Select(p => string.Concat(p.Descendants(w + "t").Select(t => t.Value)) + "\r")) };
+                return new BuildingBlock { Value = string.Concat(part.Descendants(w + "p").Select(p => string.Concat(p.Descendants(w + "t").Select(t => t.Value)) + "\r")) };
             }
         }
     }
 
     public class BuildingBlock
     {
-        public string Name, Value;
+        public string Value;
         public Range Insert(Range Where, object RichText = null)
         {
             Where.Text = Value;
