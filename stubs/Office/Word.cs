@@ -668,6 +668,9 @@ namespace Microsoft.Office.Interop.Word
     {
         private readonly Document doc;
         internal InlineShapes(Document doc) { this.doc = doc; }
+
+        /// <summary>Like Word's collection, it may change while it is walked (converting each shape removes it).</summary>
+        public new IEnumerator<InlineShape> GetEnumerator() { return this.ToList().GetEnumerator(); }
         public InlineShape AddPicture(string FileName, object LinkToFile = null, object SaveWithDocument = null, object Range = null)
         {
             var s = new InlineShape { doc = doc, Name = Path.GetFileName(FileName) };
