@@ -265,55 +265,86 @@ namespace Microsoft.Office.Interop.Word
         public Font Font = new Font();
         public ParagraphFormat ParagraphFormat = new ParagraphFormat();
         public Style Style;
+
+        /// <summary>Ranges whose font and paragraph format were set through the Selection (main text only).</summary>
+        internal readonly List<Range> Formats = new List<Range>();
         internal Story(Document doc) { Doc = doc; }
 
-        /// <summary>Replaces start..end with s; the Selection, where it lies in this story at or after end, moves with the text.</summary>
+        /// <summary>Replaces start..end with s; the ranges kept in this story (the Selection, lists, tables, editable
+        /// ranges, formatted ranges), where they lie at or after end, move with the text.</summary>
         internal void Replace(int start, int end, string s)
         {
             Text = Text.Substring(0, start) + s + Text.Substring(end);
-            Selection sel = Doc.App.Selection;
-            if (sel == null || sel.Story != this) return;
             int d = s.Length - (end - start);
-            if (sel.End >= end) sel.End += d;
-            if (sel.Start >= end) sel.Start += d;
-            sel.End = Math.Min(sel.End, Text.Length);
-            sel.Start = Math.Min(sel.Start, sel.End);
+            foreach (Range r in Doc.Lists.Select(l => l.Range).Concat(Doc.Tables.Select(t => t.Range)).Concat(Doc.EditableRanges.Select(k => k.Key))
+                .Concat(Formats).Concat(new Range[] { Doc.App.Selection }).Where(r => r != null && r.Story == this))
+            {
+                if (r.End >= end) r.End += d;
+                if (r.Start >= end) r.Start += d;
+                r.End = Math.Min(r.End, Text.Length);
+                r.Start = Math.Min(r.Start, r.End);
+            }
         }
     }
 
+    /// <summary>Font and ParagraphFormat report each change to Changed, so that the Selection can keep it with the text.</summary>
     public class Font
     {
-        public string Name, NameFarEast;
-        public float Size;
-        public int Bold, Italic, Hidden;
-        public WdEmphasisMark EmphasisMark;
+        internal Action Changed = () => { };
+        private string name, nameFarEast;
+        private float size;
+        private int bold, italic, hidden;
+        private WdEmphasisMark emphasisMark;
+        public string Name { get { return name; } set { name = value; Changed(); } }
+        public string NameFarEast { get { return nameFarEast; } set { nameFarEast = value; Changed(); } }
+        public float Size { get { return size; } set { size = value; Changed(); } }
+        public int Bold { get { return bold; } set { bold = value; Changed(); } }
+        public int Italic { get { return italic; } set { italic = value; Changed(); } }
+        public int Hidden { get { return hidden; } set { hidden = value; Changed(); } }
+        public WdEmphasisMark EmphasisMark { get { return emphasisMark; } set { emphasisMark = value; Changed(); } }
+        internal Font Copy() { var f = (Font)MemberwiseClone(); f.Changed = () => { }; return f; }
     }
 
     public class ParagraphFormat
     {
-        public WdParagraphAlignment Alignment;
-        public float CharacterUnitRightIndent, CharacterUnitFirstLineIndent;
-        public WdOutlineLevel OutlineLevel;
+        internal Action Changed = () => { };
+        private WdParagraphAlignment alignment;
+        private float characterUnitRightIndent, characterUnitFirstLineIndent;
+        private WdOutlineLevel outlineLevel;
+        public WdParagraphAlignment Alignment { get { return alignment; } set { alignment = value; Changed(); } }
+        public float CharacterUnitRightIndent { get { return characterUnitRightIndent; } set { characterUnitRightIndent = value; Changed(); } }
+        public float CharacterUnitFirstLineIndent { get { return characterUnitFirstLineIndent; } set { characterUnitFirstLineIndent = value; Changed(); } }
+        public WdOutlineLevel OutlineLevel { get { return outlineLevel; } set { outlineLevel = value; Changed(); } }
+        internal ParagraphFormat Copy() { var p = (ParagraphFormat)MemberwiseClone(); p.Changed = () => { }; return p; }
     }
 
     public class Range
     {
         public Story Story;
         public int Start, End;
-        public Font Font;
-        public ParagraphFormat ParagraphFormat;
+        private readonly Font font;
+        private readonly ParagraphFormat paragraphFormat;
 
         public Range(Story story, int start, int end) : this(story, start, end, story.Font, story.ParagraphFormat) { }
         internal Range(Story story, int start, int end, Font font, ParagraphFormat paragraphFormat)
         {
-            Story = story; Start = start; End = end; Font = font; ParagraphFormat = paragraphFormat;
+            Story = story; Start = start; End = end; this.font = font; this.paragraphFormat = paragraphFormat;
         }
+
+        public virtual Font Font { get { return font; } }
+        public virtual ParagraphFormat ParagraphFormat { get { return paragraphFormat; } }
 
         public Document Document { get { return Story.Doc; } }
         public string Text
         {
             get { return Story.Text.Substring(Start, End - Start); }
-            set { Story.Replace(Start, End, value); End = Start + value.Length; }
+            set
+            {
+                int at = Start;
+                Story.Replace(Start, End, value);
+                Start = at;
+                End = at + value.Length;
+            }
         }
         public Fields Fields { get { return new Fields(); } }
         public ListFormat ListFormat { get { return new ListFormat(new Range(Story, Start, End)); } }
@@ -338,10 +369,28 @@ namespace Microsoft.Office.Interop.Word
         public Find Find;
         public Cells Cells = new Cells();
         public List<Shape> ShapeRange = new List<Shape>();
-        internal Selection(Document doc) : base(doc.Main, 0, 0, new Font(), new ParagraphFormat()) { Find = new Find(doc); }
+        internal Selection(Document doc) : base(doc.Main, 0, 0) { Find = new Find(doc); }
 
         public WdSelectionType Type { get { return Start == End ? WdSelectionType.wdSelectionIP : WdSelectionType.wdSelectionNormal; } }
-        public Range Range { get { return new Range(Story, Start, End, Font, ParagraphFormat); } }
+        public Range Range { get { Range f = Formatted; return new Range(Story, Start, End, f.Font, f.ParagraphFormat); } }
+        public override Font Font { get { return Formatted.Font; } }
+        public override ParagraphFormat ParagraphFormat { get { return Formatted.ParagraphFormat; } }
+
+        /// <summary>In a header or footer, the story's formatting. In the main text, the formatted range that is the
+        /// selection; else a copy of the innermost one that encloses it (none where none does), kept once changed.</summary>
+        private Range Formatted
+        {
+            get
+            {
+                if (Story != Document.Main) return new Range(Story, Start, End);
+                List<Range> formats = Story.Formats;
+                Range outer = formats.Where(r => r.Start <= Start && End <= r.End).OrderBy(r => r.End - r.Start).FirstOrDefault();
+                if (outer != null && outer.Start == Start && outer.End == End) return outer;
+                var f = new Range(Story, Start, End, outer == null ? new Font() : outer.Font.Copy(), outer == null ? new ParagraphFormat() : outer.ParagraphFormat.Copy());
+                f.Font.Changed = f.ParagraphFormat.Changed = () => { if (!formats.Contains(f)) formats.Add(f); };
+                return f;
+            }
+        }
 
         public void SetRange(int Start, int End) { this.Start = Start; this.End = End; }
         public void WholeStory() { SetRange(0, Story.Text.Length); }
@@ -352,7 +401,12 @@ namespace Microsoft.Office.Interop.Word
             SetRange(at + Text.Length, at + Text.Length);
         }
         public void Delete(object Unit = null, object Count = null) { Story.Replace(Start, End, ""); }
-        public void ClearFormatting() { Font = new Font(); ParagraphFormat = new ParagraphFormat(); }
+        public void ClearFormatting()
+        {
+            if (Story != Document.Main) { Story.Font = new Font(); Story.ParagraphFormat = new ParagraphFormat(); return; }
+            Story.Formats.RemoveAll(r => Start <= r.Start && r.End <= End);
+            Story.Formats.Add(new Range(Story, Start, End, new Font(), new ParagraphFormat()));
+        }
         public void set_Style(object Style) { Story.Style = (Style)Style; }
     }
 
@@ -590,7 +644,7 @@ namespace Microsoft.Office.Interop.Word
             {
                 string text = Range.Story.Text;
                 var starts = new List<int> { list.Range.Start == 0 ? 0 : text.LastIndexOf('\r', list.Range.Start - 1) + 1 };
-                for (int i = starts[0]; i < list.Range.End && i < text.Length - 1; i++)
+                for (int i = starts[0]; i < list.Range.End - 1 && i < text.Length - 1; i++)
                     if (text[i] == '\r') starts.Add(i + 1);
                 ListLevel level = list.ListTemplate.ListLevels[1];
                 for (int k = starts.Count - 1; k >= 0; k--)

@@ -51,8 +51,9 @@ namespace 公文排版.Tests
             Assert.Equal(WdEmphasisMark.wdEmphasisMarkUnderSolidCircle, Word.Selection.Font.EmphasisMark);
             Assert.Equal(1, Word.Selection.Font.Hidden);
 
-            Ribbon.btnUnderDot.Checked = Ribbon.btnHideFont.Checked = false;
-            Word.OnWindowSelectionChange();
+            Select("内容");
+            Assert.False(Ribbon.btnUnderDot.Checked || Ribbon.btnHideFont.Checked);
+            Select("重点");
             Assert.True(Ribbon.btnUnderDot.Checked && Ribbon.btnHideFont.Checked);
 
             Ribbon.btnUnderDot.PerformClick();

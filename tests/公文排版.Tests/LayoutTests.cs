@@ -17,7 +17,7 @@ namespace 公文排版.Tests
             Ribbon.btnPageNumberCenter.PerformClick();
             Assert.Equal(Number, Footer(doc, WdHeaderFooterIndex.wdHeaderFooterPrimary).Text);
             Assert.Equal(WdParagraphAlignment.wdAlignParagraphCenter, Footer(doc, WdHeaderFooterIndex.wdHeaderFooterPrimary).ParagraphFormat.Alignment);
-            Assert.Equal(14, Word.Selection.Font.Size);
+            Assert.Equal(new[] { 14f, 0f }, new[] { Footer(doc, WdHeaderFooterIndex.wdHeaderFooterPrimary).Font.Size, Word.Selection.Font.Size });
             Assert.Same(doc.Main, Word.Selection.Story);
             Assert.True(Word.ScreenUpdating);
 
@@ -52,10 +52,10 @@ namespace 公文排版.Tests
             AsWps(() => Ribbon.btnPageNumberOutside.PerformClick());
 
             Assert.Equal(-1, doc.PageSetup.OddAndEvenPagesHeaderFooter);
-            Assert.Equal(Number, Footer(doc, WdHeaderFooterIndex.wdHeaderFooterPrimary).Text);
-            Assert.Equal(Number, Footer(doc, WdHeaderFooterIndex.wdHeaderFooterEvenPages).Text);
-            Assert.Equal(1, Word.Selection.ParagraphFormat.CharacterUnitRightIndent);
-            Assert.Equal(WdParagraphAlignment.wdAlignParagraphLeft, Word.Selection.ParagraphFormat.Alignment);
+            Story odd = Footer(doc, WdHeaderFooterIndex.wdHeaderFooterPrimary), even = Footer(doc, WdHeaderFooterIndex.wdHeaderFooterEvenPages);
+            Assert.Equal(new[] { Number, Number }, new[] { odd.Text, even.Text });
+            Assert.Equal(new[] { WdParagraphAlignment.wdAlignParagraphRight, WdParagraphAlignment.wdAlignParagraphLeft }, new[] { odd.ParagraphFormat.Alignment, even.ParagraphFormat.Alignment });
+            Assert.Equal(new[] { 1f, 1f }, new[] { odd.ParagraphFormat.CharacterUnitRightIndent, even.ParagraphFormat.CharacterUnitFirstLineIndent });
             Assert.Same(doc.Main, Word.Selection.Story);
         }
 

@@ -103,6 +103,19 @@ namespace 公文排版.Tests
         }
 
         [Fact]
+        public void HeadingNumberStaysOnItsParagraphWhenTextGoesInBeforeIt()
+        {
+            Document doc = Open("各部门：\r现将有关事项通知如下。\r第二段\r");
+            Select("现将有关事项通知如下。");
+            Ribbon.mnuTitle1_item3.PerformClick();
+            Select("各部门");
+            Ribbon.btnHeadSingle.PerformClick();
+
+            Assert.StartsWith("发文机关名称文件\r", doc.Main.Text);
+            Assert.Equal("现将有关事项通知如下。", doc.Lists.Single().Range.Text);
+        }
+
+        [Fact]
         public void ConfiguredSizesRoundToWholePointsButKeepTenAndAHalf()
         {
             try
