@@ -31,8 +31,9 @@ namespace WordHost
                 {
                     case "list":
                         foreach (RibbonControl c in tab.Groups.Concat(Controls(tab.Groups.SelectMany(g => g.Items))))
-                            Console.WriteLine("{0,-30} {1,-16} {2}{3}", c.Name, c.Label, c.Enabled ? "enabled" : "disabled",
-                                c is RibbonToggleButton ? (((RibbonToggleButton)c).Checked ? " checked" : " unchecked") : "");
+                            Console.WriteLine("{0,-30} {1,-16} {2}{3}{4}", c.Name, c.Label, c.Enabled ? "enabled" : "disabled",
+                                c is RibbonToggleButton ? (((RibbonToggleButton)c).Checked ? " checked" : " unchecked") : "",
+                                c.ScreenTip != null || c.SuperTip != null ? " tip: " + string.Join(" | ", new[] { c.ScreenTip, c.SuperTip }.Where(t => t != null)).Replace("\r\n", " ") : "");
                         break;
                     case "select":
                         int at = doc.Main.Text.IndexOf(arg, StringComparison.Ordinal);
@@ -52,6 +53,7 @@ namespace WordHost
                         break;
                     case "show":
                         Show(word, word.ActiveDocument);
+                        Console.WriteLine("tab activated: " + tab.RibbonUI.ActivatedTabMso);
                         break;
                     case "quit":
                         addIn.OnShutdown();
@@ -110,6 +112,7 @@ namespace WordHost
                 Console.WriteLine("table: {0} rows, width {1}, borders {2}", t.Rows.Count, t.PreferredWidth, string.Join(", ", t.Borders.Select(b => b.Key + " " + b.Value.LineWidth)));
             foreach (Shape s in doc.Shapes) Console.WriteLine("shape {0}: {1}", s.Name, s.WrapFormat.Type);
             foreach (InlineShape s in doc.InlineShapes) Console.WriteLine("inline shape " + s.Name);
+            Console.WriteLine("shapes selected: " + string.Join(", ", sel.ShapeRange.Select(s => s.Name)));
             foreach (KeyBinding k in word.KeyBindings) Console.WriteLine("key {0} -> {1}", k.KeyString, k.Command);
             foreach (string f in doc.FindRequests) Console.WriteLine("find " + f);
             foreach (string d in word.DialogsShown) Console.WriteLine("dialog shown: " + d);
