@@ -5,18 +5,12 @@ namespace System.Speech.Synthesis
 {
     public sealed class SpeechSynthesizer : IDisposable
     {
-        private string waveFile;
         private bool disposed;
-
-        public void SetOutputToWaveFile(string path)
-        {
-            waveFile = path;
-        }
 
         public void SpeakAsync(string textToSpeak)
         {
             if (disposed) throw new ObjectDisposedException("SpeechSynthesizer");
-            var info = new ProcessStartInfo("espeak-ng", "-v cmn" + (waveFile == null ? "" : " -w \"" + waveFile + "\""))
+            var info = new ProcessStartInfo("espeak-ng", "-v cmn")
             { UseShellExecute = false, RedirectStandardInput = true };
             using (Process p = Process.Start(info))
             {

@@ -1,7 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Speech.Synthesis;
 using System.Threading;
 using Microsoft.Office.Interop.Word;
 using Xunit;
@@ -81,17 +81,24 @@ namespace 公文排版.Tests
         }
 
         [Fact]
-        public void SpeakReadsTheSelectionAloud()
+        public void SpeakHandsTheSelectionToTheSpeechEngine()
         {
             Open("请朗读这一句\r");
             Select("请朗读这一句");
-            string wave = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wav");
-            Ribbon.sp = new SpeechSynthesizer();
-            Ribbon.sp.SetOutputToWaveFile(wave);
-            Ribbon.btnSpeak.PerformClick();
-
-            for (int i = 0; i < 100 && !(File.Exists(wave) && new FileInfo(wave).Length > 10000); i++) Thread.Sleep(100);
-            Assert.True(new FileInfo(wave).Length > 10000);
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), heard = Path.Combine(dir, "heard.txt");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "espeak-ng"), "#!/bin/sh\ncat > " + heard + ".part && mv " + heard + ".part " + heard + "\n");
+            Process.Start("chmod", "+x " + Path.Combine(dir, "espeak-ng")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            try
+            {
+                Ribbon.sp = null;
+                Ribbon.btnSpeak.PerformClick();
+                for (int i = 0; i < 100 && !File.Exists(heard); i++) Thread.Sleep(100);
+                Assert.Equal("请朗读这一句", File.ReadAllText(heard));
+            }
+            finally { Environment.SetEnvironmentVariable("PATH", path); }
         }
     }
 }
