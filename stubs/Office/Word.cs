@@ -338,13 +338,7 @@ namespace Microsoft.Office.Interop.Word
         public string Text
         {
             get { return Story.Text.Substring(Start, End - Start); }
-            set
-            {
-                int at = Start;
-                Story.Replace(Start, End, value);
-                Start = at;
-                End = at + value.Length;
-            }
+            set { Story.Replace(Start, End, value); End = Start + value.Length; }
         }
         public Fields Fields { get { return new Fields(); } }
         public ListFormat ListFormat { get { return new ListFormat(new Range(Story, Start, End)); } }
