@@ -619,7 +619,7 @@ namespace 公文排版
                     // Removing the permissions once the selection exists leaves the tables
                     // selected but strips the temporary editable ranges out of the document.
                     WordApp.ActiveDocument.DeleteAllEditableRanges(editor);
-                    ur.StartCustomRecord("");
+                    ur.EndCustomRecord();
 
 
                     (Globals.Ribbons.Ribbon1.Tabs[0] as RibbonTab).RibbonUI.ActivateTabMso("TabTableToolsDesign");
@@ -793,10 +793,13 @@ namespace 公文排版
                 WordApp.Selection.WholeStory();
                 WordApp.Selection.Delete(Missing.Value, Missing.Value);
                 WordApp.Selection.ClearFormatting();
-                Style st;
-                // Styles.Add is called every time. When the style already exists, the call throws
-                // and the catch reports the error.
-                st = WordApp.ActiveDocument.Styles.Add("公文:页眉", WdStyleType.wdStyleTypeParagraph);
+                Style st = null;
+                // Styles.Add throws for a name that already exists, so the style is added only when
+                // no style of that name is found, as creatCustomStyle does.
+                foreach (Style stl in WordApp.ActiveDocument.Styles)
+                    if (stl.NameLocal == "公文:页眉") st = stl;
+                if (st == null)
+                    st = WordApp.ActiveDocument.Styles.Add("公文:页眉", WdStyleType.wdStyleTypeParagraph);
                 st.set_BaseStyle(""); ;
 
                 WordApp.Selection.set_Style(st);

@@ -25,6 +25,7 @@ namespace 公文排版
 				{
 					((ComboBox)sender).Items.Add(fontFam.Name);
 				}			
+				MyFont.Dispose();
 			}
 			catch(Exception ) 
 			{
@@ -152,9 +153,9 @@ namespace 公文排版
 					WordApp.Selection.Find.MatchAllWordForms = false;
 				
 					WordApp.Selection.Find.Font.Name = cobFont1.Text;
-					// The source font may be typed freely, but the target is read from
-					// SelectedItem, which is null for typed text and throws into the catch.
-					WordApp.Selection.Find.Replacement.Font.Name= cobFont2.SelectedItem.ToString();
+					// Both fonts are read from Text, so a name typed rather than picked from the list
+					// is used as it stands.
+					WordApp.Selection.Find.Replacement.Font.Name= cobFont2.Text;
 					object missingValue=System.Type.Missing;
 					object replaceAllObject=WdReplace.wdReplaceAll;
 					WordApp.Selection.Find.Execute(ref missingValue,ref missingValue,
@@ -165,7 +166,7 @@ namespace 公文排版
 						ref missingValue);
 					WordApp.Selection.Find.ClearFormatting();
 					WordApp.Selection.Find.Replacement.ClearFormatting();
-					szResult=cobFont1.Text+"已改为:"+cobFont2.SelectedItem.ToString();
+					szResult=cobFont1.Text+"已改为:"+cobFont2.Text;
 				}
 				if (chkNumber.Checked)
 				{
@@ -174,10 +175,7 @@ namespace 公文排版
 						MessageBox.Show("未指定数字字体!", this.Text);
 						return;
 					}
-					// SelectedItem is null when the name was typed rather than picked from the
-					// list, so this throws and the catch below reports it; earlier blocks have
-					// already changed the document by then.
-					string fontName = cobNumber.SelectedItem.ToString();
+					string fontName = cobNumber.Text;
 					this.ChangeFont("^#",fontName);//	替换数字或字母字体   (1-9|a-zA-Z)      
 					Properties.Settings.Default.数字字体= fontName;
 					szResult=szResult+" 数字字体改为:"+fontName;
@@ -189,7 +187,7 @@ namespace 公文排版
 						MessageBox.Show("未指定字母字体!", this.Text);
 						return;
 					}
-					string fontName = cobLetter.SelectedItem.ToString();
+					string fontName = cobLetter.Text;
 					ChangeFont("^$",fontName);//替换数字或字母字体      
 					Properties.Settings.Default.英文字体= fontName;
 					szResult=szResult+" 字母字体改为:"+fontName;

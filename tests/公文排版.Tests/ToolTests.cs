@@ -68,6 +68,8 @@ namespace 公文排版.Tests
             Story header = doc.Sections[0].Headers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Story;
             header.Text = "页眉\r";
             Ribbon.btnHeadDelete.PerformClick();
+            header.Text = "页眉\r"; // the second click finds the style the first one added
+            Ribbon.btnHeadDelete.PerformClick();
 
             Assert.Equal("", header.Text);
             Assert.Equal("公文:页眉", header.Style.NameLocal);
