@@ -78,21 +78,21 @@ namespace 公文排版
 
                 if (!_4i)
                 {
-                    style = WordApp.ActiveDocument.Styles.Add("公文:4级标题", WdStyleType.wdStyleTypeParagraph);
+                    style4 = WordApp.ActiveDocument.Styles.Add("公文:4级标题", WdStyleType.wdStyleTypeParagraph);
                     // Clearing the base style first means the font settings below start from no
                     // inherited formatting. The heading styles keep no base style.
-                    style.set_BaseStyle("");
-                    style.Font.NameFarEast = iniTitle4.Name;
-                    style.Font.Size = iniTitle4.SizeInPoints;
+                    style4.set_BaseStyle("");
+                    style4.Font.NameFarEast = iniTitle4.Name;
+                    style4.Font.Size = iniTitle4.SizeInPoints;
                     if (iniTitle4.Bold)
                     {
-                        style.Font.Bold = 1;
+                        style4.Font.Bold = 1;
                     }
                     if (iniTitle4.Italic)
                     {
-                        style.Font.Italic = 1;
+                        style4.Font.Italic = 1;
                     }
-                    style.ParagraphFormat.OutlineLevel = WdOutlineLevel.wdOutlineLevel4;
+                    style4.ParagraphFormat.OutlineLevel = WdOutlineLevel.wdOutlineLevel4;
                     //设置多级列表
                     listTemplate = WordApp.ActiveDocument.ListTemplates.Add(Missing.Value, Missing.Value);
                     // Level 4 keeps the default arabic number style inside full-width brackets,
@@ -102,49 +102,49 @@ namespace 公文排版
                     // follows the number directly, with no tab gap.
                     listTemplate.ListLevels[1].TrailingCharacter = WdTrailingCharacter.wdTrailingNone;
                     listTemplate.ListLevels[1].TextPosition = 0;
-                    style.LinkToListTemplate(listTemplate, Missing.Value);
+                    style4.LinkToListTemplate(listTemplate, Missing.Value);
 
                     listTemplate = null;
                 }
                 if (!_3i)
                 {
-                    style2 = WordApp.ActiveDocument.Styles.Add("公文:3级标题", WdStyleType.wdStyleTypeParagraph);
-                    style2.set_BaseStyle("");
-                    style2.Font.NameFarEast = iniTitle3.Name;
-                    style2.Font.Size = iniTitle3.SizeInPoints;
+                    style3 = WordApp.ActiveDocument.Styles.Add("公文:3级标题", WdStyleType.wdStyleTypeParagraph);
+                    style3.set_BaseStyle("");
+                    style3.Font.NameFarEast = iniTitle3.Name;
+                    style3.Font.Size = iniTitle3.SizeInPoints;
                     if (iniTitle3.Bold)
                     {
-                        style2.Font.Bold = 1;
+                        style3.Font.Bold = 1;
                     }
                     if (iniTitle3.Italic)
                     {
-                        style2.Font.Italic = 1;
+                        style3.Font.Italic = 1;
                     }
-                    style2.ParagraphFormat.OutlineLevel = WdOutlineLevel.wdOutlineLevel3;
+                    style3.ParagraphFormat.OutlineLevel = WdOutlineLevel.wdOutlineLevel3;
                     //设置多级列表
                     listTemplate = WordApp.ActiveDocument.ListTemplates.Add(Missing.Value, Missing.Value);
                     listTemplate.ListLevels[1].NumberFormat = "%1．";
                     listTemplate.ListLevels[1].TrailingCharacter = WdTrailingCharacter.wdTrailingNone;
                     listTemplate.ListLevels[1].TextPosition = 0;
-                    style2.LinkToListTemplate(listTemplate, Missing.Value);
+                    style3.LinkToListTemplate(listTemplate, Missing.Value);
 
                     listTemplate = null;
                 }
                 if (!_2i)
                 {
-                    style3 = WordApp.ActiveDocument.Styles.Add("公文:2级标题", WdStyleType.wdStyleTypeParagraph);
-                    style3.set_BaseStyle("");
-                    style3.Font.NameFarEast = iniTitle2.Name;
-                    style3.Font.Size = iniTitle2.SizeInPoints;
+                    style2 = WordApp.ActiveDocument.Styles.Add("公文:2级标题", WdStyleType.wdStyleTypeParagraph);
+                    style2.set_BaseStyle("");
+                    style2.Font.NameFarEast = iniTitle2.Name;
+                    style2.Font.Size = iniTitle2.SizeInPoints;
                     if (iniTitle2.Bold)
                     {
-                        style3.Font.Bold = 1;
+                        style2.Font.Bold = 1;
                     }
                     if (iniTitle2.Italic)
                     {
-                        style3.Font.Italic = 1;
+                        style2.Font.Italic = 1;
                     }
-                    style3.ParagraphFormat.OutlineLevel = WdOutlineLevel.wdOutlineLevel2;
+                    style2.ParagraphFormat.OutlineLevel = WdOutlineLevel.wdOutlineLevel2;
                     //设置多级列表
                     listTemplate = WordApp.ActiveDocument.ListTemplates.Add(Missing.Value, Missing.Value);
                     // SimpChinNum3 with this format gives Chinese numerals in full-width brackets
@@ -154,34 +154,34 @@ namespace 公文排版
                     listTemplate.ListLevels[1].NumberFormat = "（%1）";
                     listTemplate.ListLevels[1].TrailingCharacter = WdTrailingCharacter.wdTrailingNone;
                     listTemplate.ListLevels[1].TextPosition = 0;
-                    style3.LinkToListTemplate(listTemplate, Missing.Value);
+                    style2.LinkToListTemplate(listTemplate, Missing.Value);
 
                     listTemplate = null;
                 }
 
                 if (!_1i)
                 {
-                    style4 = WordApp.ActiveDocument.Styles.Add("公文:1级标题", WdStyleType.wdStyleTypeParagraph);
-                    style4.set_BaseStyle("");
-                    style4.Font.NameFarEast = iniTitle1.Name;
-                    style4.Font.Size = iniTitle1.SizeInPoints;
+                    style1 = WordApp.ActiveDocument.Styles.Add("公文:1级标题", WdStyleType.wdStyleTypeParagraph);
+                    style1.set_BaseStyle("");
+                    style1.Font.NameFarEast = iniTitle1.Name;
+                    style1.Font.Size = iniTitle1.SizeInPoints;
 
                     if (iniTitle1.Bold)
                     {
-                        style4.Font.Bold = 1;
+                        style1.Font.Bold = 1;
                     }
                     if (iniTitle1.Italic)
                     {
-                        style4.Font.Italic = 1;
+                        style1.Font.Italic = 1;
                     }
-                    style4.ParagraphFormat.OutlineLevel = WdOutlineLevel.wdOutlineLevel1;
+                    style1.ParagraphFormat.OutlineLevel = WdOutlineLevel.wdOutlineLevel1;
                     //设置多级列表
                     listTemplate = WordApp.ActiveDocument.ListTemplates.Add(Missing.Value, Missing.Value);
                     listTemplate.ListLevels[1].NumberStyle = WdListNumberStyle.wdListNumberStyleSimpChinNum3;
                     listTemplate.ListLevels[1].NumberFormat = "%1、";
                     listTemplate.ListLevels[1].TrailingCharacter = WdTrailingCharacter.wdTrailingNone;
                     listTemplate.ListLevels[1].TextPosition = 0;
-                    style4.LinkToListTemplate(listTemplate, Missing.Value);
+                    style1.LinkToListTemplate(listTemplate, Missing.Value);
 
                     listTemplate = null;
                 }
@@ -692,9 +692,9 @@ namespace 公文排版
                     + "您想将嵌入型图片转换为浮动图片吗？这可能会改变您的文字排版位置，点击确定转换，点击取消退出。"
                     , "选择所有图形时出错!", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == System.Windows.Forms.DialogResult.OK)
                 {
-                    foreach (Microsoft.Office.Interop.Word.InlineShape ff in WordApp.ActiveDocument.InlineShapes)
+                    foreach (Microsoft.Office.Interop.Word.InlineShape inlineShape in WordApp.ActiveDocument.InlineShapes)
                     {
-                        ff.ConvertToShape();
+                        inlineShape.ConvertToShape();
                     }
                     // The retry can reach this handler again if the conversion does not clear the
                     // error, which shows the prompt again.

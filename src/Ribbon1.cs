@@ -89,15 +89,15 @@ namespace 公文排版
                 switch (position)
                 {
                     case 0:     //居中
-                        foreach (Section ms in WordApp.ActiveDocument.Sections)  //每节的页码都要图作相同格式,故要循环设置
+                        foreach (Section section in WordApp.ActiveDocument.Sections)  //每节的页码都要图作相同格式,故要循环设置
                         {
                             // 0 makes odd and even pages share one footer, so the centred number
                             // looks the same on every page; it also undoes an earlier odd/even
                             // setup.
-                            ms.PageSetup.OddAndEvenPagesHeaderFooter = 0;      //奇偶页页码相同
-                            ms.Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
-                            ms.Footers[WdHeaderFooterIndex.wdHeaderFooterEvenPages].Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
-                            ms.Footers[WdHeaderFooterIndex.wdHeaderFooterFirstPage].Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                            section.PageSetup.OddAndEvenPagesHeaderFooter = 0;      //奇偶页页码相同
+                            section.Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                            section.Footers[WdHeaderFooterIndex.wdHeaderFooterEvenPages].Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+                            section.Footers[WdHeaderFooterIndex.wdHeaderFooterFirstPage].Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
 
                         }
                         // InsertNumber types at the Selection, so the current page's footer must
@@ -144,59 +144,59 @@ namespace 公文排版
                         }
                         else
                         {
-                            foreach (Section mss in WordApp.ActiveDocument.Sections)  //每节页码都需要单独设置
+                            foreach (Section section in WordApp.ActiveDocument.Sections)  //每节页码都需要单独设置
                             {
                                 // -1 turns on separate odd and even footers for this section; the
                                 // primary footer then serves odd pages and the even-pages footer
                                 // serves even ones.
-                                mss.PageSetup.OddAndEvenPagesHeaderFooter = -1;         //奇数页不同
+                                section.PageSetup.OddAndEvenPagesHeaderFooter = -1;         //奇数页不同
                                 #region 奇数页处理
-                                Range rew = mss.Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range;
+                                Range footer = section.Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range;
                                 // Rounded to one decimal so the size sent to Word matches the
                                 // configured size; 15.75 becomes 15.8.
-                                rew.Font.Size = (float)Math.Round(iniPageNumber.Size, 1);
-                                rew.Font.Name = iniPageNumber.Name;
+                                footer.Font.Size = (float)Math.Round(iniPageNumber.Size, 1);
+                                footer.Font.Name = iniPageNumber.Name;
                                 if (iniPageNumber.Bold)
-                                    rew.Font.Bold = 1;
+                                    footer.Font.Bold = 1;
                                 if (iniPageNumber.Italic)
-                                    rew.Font.Italic = 1;
-                                rew.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphRight;
-                                rew.Text = "— ";
+                                    footer.Font.Italic = 1;
+                                footer.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphRight;
+                                footer.Text = "— ";
                                 // Collapsing to the end makes the field go in after the leading "—
                                 // " rather than replacing it.
-                                rew.Collapse(WdCollapseDirection.wdCollapseEnd);
-                                rew.Fields.Add(rew, WdFieldType.wdFieldEmpty, "PAGE \\* Arabic", System.Type.Missing);       //插入页码域
+                                footer.Collapse(WdCollapseDirection.wdCollapseEnd);
+                                footer.Fields.Add(footer, WdFieldType.wdFieldEmpty, "PAGE \\* Arabic", System.Type.Missing);       //插入页码域
                                 // Adding a field changes the footer's contents, so the range
                                 // fetched earlier no longer spans the whole footer; refetch it
                                 // before collapsing, or " —" lands before the field instead of
                                 // after it.
-                                rew = mss.Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range;    //每添加一个域,其Range内容会变化,故需要重新刷新
-                                rew.Collapse(WdCollapseDirection.wdCollapseEnd);
+                                footer = section.Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range;    //每添加一个域,其Range内容会变化,故需要重新刷新
+                                footer.Collapse(WdCollapseDirection.wdCollapseEnd);
                                 // The trailing dash counts toward the outside width, so the
                                 // odd-page footer also gets a one-character right indent to keep
                                 // the number off the edge.
-                                rew.Text = " —";                        //此文本会被计入外侧宽度,故外侧页码内部需要右缩进1个字符
-                                rew.ParagraphFormat.CharacterUnitRightIndent = 1;
+                                footer.Text = " —";                        //此文本会被计入外侧宽度,故外侧页码内部需要右缩进1个字符
+                                footer.ParagraphFormat.CharacterUnitRightIndent = 1;
                                 #endregion
 
                                 #region 偶数页处理
-                                rew = mss.Footers[WdHeaderFooterIndex.wdHeaderFooterEvenPages].Range;
-                                rew.Font.Size = (float)Math.Round(iniPageNumber.Size, 1);
-                                rew.Font.Name = iniPageNumber.Name;
+                                footer = section.Footers[WdHeaderFooterIndex.wdHeaderFooterEvenPages].Range;
+                                footer.Font.Size = (float)Math.Round(iniPageNumber.Size, 1);
+                                footer.Font.Name = iniPageNumber.Name;
                                 if (iniPageNumber.Bold)
-                                    rew.Font.Bold = 1;
+                                    footer.Font.Bold = 1;
                                 if (iniPageNumber.Italic)
-                                    rew.Font.Italic = 1;
-                                rew.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphLeft;
-                                rew.Text = "— ";
-                                rew.Collapse(WdCollapseDirection.wdCollapseEnd);
-                                rew.Fields.Add(rew, WdFieldType.wdFieldEmpty, "PAGE \\* Arabic", System.Type.Missing);
-                                rew = mss.Footers[WdHeaderFooterIndex.wdHeaderFooterEvenPages].Range;
-                                rew.Collapse(WdCollapseDirection.wdCollapseEnd);
-                                rew.Text = " —";
+                                    footer.Font.Italic = 1;
+                                footer.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphLeft;
+                                footer.Text = "— ";
+                                footer.Collapse(WdCollapseDirection.wdCollapseEnd);
+                                footer.Fields.Add(footer, WdFieldType.wdFieldEmpty, "PAGE \\* Arabic", System.Type.Missing);
+                                footer = section.Footers[WdHeaderFooterIndex.wdHeaderFooterEvenPages].Range;
+                                footer.Collapse(WdCollapseDirection.wdCollapseEnd);
+                                footer.Text = " —";
                                 // Even pages are left-aligned, so the inset goes on the first line
                                 // instead of the right side.
-                                rew.ParagraphFormat.CharacterUnitFirstLineIndent = 1;      //解决wps首行缩进的问题
+                                footer.ParagraphFormat.CharacterUnitFirstLineIndent = 1;      //解决wps首行缩进的问题
                                 #endregion
 
                             }
@@ -204,12 +204,12 @@ namespace 公文排版
                         break;
                     case 2:   //居外
 
-                        foreach (Section ms in WordApp.ActiveDocument.Sections)  //每节的页码都要图作相同格式,故要循环设置,(注意,按各国习惯,左右版心之间应不小于9mm,可保证装订线)
+                        foreach (Section section in WordApp.ActiveDocument.Sections)  //每节的页码都要图作相同格式,故要循环设置,(注意,按各国习惯,左右版心之间应不小于9mm,可保证装订线)
                         {
-                            ms.PageSetup.OddAndEvenPagesHeaderFooter = 0;      //奇偶页页码相同
-                            ms.Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphRight;
-                            ms.Footers[WdHeaderFooterIndex.wdHeaderFooterEvenPages].Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphRight;
-                            ms.Footers[WdHeaderFooterIndex.wdHeaderFooterFirstPage].Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphRight;
+                            section.PageSetup.OddAndEvenPagesHeaderFooter = 0;      //奇偶页页码相同
+                            section.Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphRight;
+                            section.Footers[WdHeaderFooterIndex.wdHeaderFooterEvenPages].Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphRight;
+                            section.Footers[WdHeaderFooterIndex.wdHeaderFooterFirstPage].Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphRight;
 
                         }
                         WordApp.ActiveWindow.ActivePane.View.SeekView = WdSeekView.wdSeekCurrentPageFooter;  //打开本节的页脚编辑
