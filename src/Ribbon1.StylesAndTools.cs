@@ -5,7 +5,6 @@ using System.IO;
 using System.Reflection;
 using Microsoft.Office.Interop.Word;
 using System.Windows.Forms;
-using Ribbon = Microsoft.Office.Tools.Ribbon;
 using System.Drawing;
 
 namespace 公文排版
@@ -37,8 +36,7 @@ namespace 公文排版
             Style style, style1, style2, style3, style4,style5,style6;
             try
             {
-                bool flag = false, _4i, _3i, _2i, _1i, _Ti, _Nr, _Nsp;
-                _Nsp = _Nr = _Ti = _1i = _2i = _3i = _4i = flag;
+                bool _4i = false, _3i = false, _2i = false, _1i = false, _Ti = false, _Nr = false, _Nsp = false;
                 // Styles are matched by NameLocal, the exact local display name. A style renamed
                 // by the user counts as missing and is recreated.
                 foreach (Style stl in WordApp.ActiveDocument.Styles)
@@ -591,7 +589,7 @@ namespace 公文排版
         {
 
             SelectShape();
-            (Globals.Ribbons.Ribbon1.Tabs[0] as RibbonTab).RibbonUI.ActivateTabMso("TabPictureToolsFormat");
+            Globals.Ribbons.Ribbon1.Tabs[0].RibbonUI.ActivateTabMso("TabPictureToolsFormat");
         }
 
         private void BtnSelectTables_Click(object sender, RibbonControlEventArgs e)
@@ -622,7 +620,7 @@ namespace 公文排版
                     ur.EndCustomRecord();
 
 
-                    (Globals.Ribbons.Ribbon1.Tabs[0] as RibbonTab).RibbonUI.ActivateTabMso("TabTableToolsDesign");
+                    Globals.Ribbons.Ribbon1.Tabs[0].RibbonUI.ActivateTabMso("TabTableToolsDesign");
                 }
             }
             catch (Exception ee)
@@ -800,7 +798,7 @@ namespace 公文排版
                     if (stl.NameLocal == "公文:页眉") st = stl;
                 if (st == null)
                     st = WordApp.ActiveDocument.Styles.Add("公文:页眉", WdStyleType.wdStyleTypeParagraph);
-                st.set_BaseStyle(""); ;
+                st.set_BaseStyle("");
 
                 WordApp.Selection.set_Style(st);
                 // Switching back to the main document before re-enabling screen updating keeps the

@@ -5,7 +5,6 @@ using Microsoft.Office.Tools.Ribbon;
 using System.Speech.Synthesis;
 using System.Drawing;
  
-using rec = Microsoft.Office.Interop.Word.Range;
 using Microsoft.Office.Core;
 using Font = System.Drawing.Font;
 
@@ -311,7 +310,7 @@ namespace 公文排版
                 // The sender must be a RibbonButton; any other control throws here, and the catch
                 // below shows the error.
                 int startIndex = Convert.ToInt32(((RibbonButton)sender).Tag);
-                if (Convert.ToInt32(startIndex) <= 0) startIndex = 1;
+                if (startIndex <= 0) startIndex = 1;
                 listTemp.ListLevels[1].StartAt = startIndex;
 
                 switch (index)

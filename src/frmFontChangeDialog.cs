@@ -20,7 +20,6 @@ namespace 公文排版
 				((ComboBox)sender).Items.Clear();
 				InstalledFontCollection MyFont = new InstalledFontCollection();
 				System.Drawing.FontFamily[] fontFamilies = MyFont.Families;
-				((ComboBox)sender).Items.Clear();
 				foreach (System.Drawing.FontFamily fontFam in fontFamilies)
 				{
 					((ComboBox)sender).Items.Add(fontFam.Name);
