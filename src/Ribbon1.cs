@@ -265,9 +265,8 @@ namespace 公文排版
             Table tb = WordApp.ActiveDocument.Tables.Add(WordApp.Selection.Range, LineNumber, 1);
 
             tb.Rows.RelativeVerticalPosition = WdRelativeVerticalPosition.wdRelativeVerticalPositionMargin;
-            // -999997 is Word's constant for placing a floating table at the bottom, here measured
-            // against the margin.
-            tb.Rows.VerticalPosition = -999997;
+            // The floating table sits at the bottom, here measured against the margin.
+            tb.Rows.VerticalPosition = (float)WdTablePosition.wdTableBottom;
             // 443pt is about 156mm, the page width of 210mm minus two 28mm margins.
             tb.PreferredWidth = 443;  //(210-28*2)mm
             tb.Rows.Height = 28.5F;

@@ -13,6 +13,7 @@ namespace Microsoft.Office.Interop.Word
     public enum WdCollapseDirection { wdCollapseEnd = 0 }
     public enum WdFieldType { wdFieldEmpty = -1 }
     public enum WdRelativeVerticalPosition { wdRelativeVerticalPositionMargin = 0 }
+    public enum WdTablePosition { wdTableBottom = -999997 }
     public enum WdRowAlignment { wdAlignRowLeft = 0 }
     public enum WdBorderType { wdBorderTop = -1, wdBorderBottom = -3, wdBorderHorizontal = -5 }
     public enum WdLineStyle { wdLineStyleSingle = 1 }
